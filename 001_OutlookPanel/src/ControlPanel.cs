@@ -24,6 +24,8 @@ namespace OutlookPanel
 
         public void ClearControl()
         {
+            listBoxTagAll.Items.Clear();
+            listBoxTagSome.Items.Clear();
         }
 
         public void ShowEmailTags(Microsoft.Office.Interop.Outlook.Selection listMailItem)

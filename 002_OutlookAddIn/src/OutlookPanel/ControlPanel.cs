@@ -55,6 +55,8 @@ namespace OutlookPanel
 
         public void ClearControl()
         {
+            listBoxTagAll.Items.Clear();
+            listBoxTagSome.Items.Clear();
         }
 
         /// <summary>
