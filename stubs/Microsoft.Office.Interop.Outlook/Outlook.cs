@@ -78,7 +78,6 @@ namespace Microsoft.Office.Interop.Outlook
         internal Explorer(Application p_application)
         {
             _Application = p_application;
-            _CurrentFolder = p_application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
         }
     }
 
