@@ -21,7 +21,7 @@ namespace OutlookAddIn.Tests
         [Fact]
         public void RemoveTagSelection_RemovesOnlyThatTagLine()
         {
-            MailItem mail = new MailItem { Body = "Hi\r\n#TAG:Work\r\n#TAG:Home" };
+            MailItem mail = new MailItem { Body = "Hi\r\n#TAG:Home\r\n#TAG:Work" };
 
             TagHelper.RemoveTagSelection(new Selection(mail), "Work");
 

@@ -73,9 +73,9 @@ namespace OutlookAddIn
         /// </summary>
         public static void RemoveTag(MailItem p_mailItem, List<string> p_listTag)
         {
-            List<string> listLine = new List<string>(p_mailItem.Body.Split('\n'));
+            List<string> listLine = new List<string>(p_mailItem.Body.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None));
             listLine.RemoveAll(x => x.Trim().StartsWith(TAG_PREFIX) && p_listTag.Contains(x.Trim().Substring(TAG_PREFIX.Length)));
-            p_mailItem.Body = string.Join("\n", listLine);
+            p_mailItem.Body = string.Join("\r\n", listLine);
             p_mailItem.Save();
         }
 
