@@ -67,13 +67,22 @@ namespace Microsoft.Office.Interop.Outlook
         }
 
         private MAPIFolder _CurrentFolder;
+        /// <summary>
+        /// Setting the current folder raises FolderSwitch, as Outlook does when it shows it.
+        /// </summary>
         public MAPIFolder CurrentFolder
         {
             get => _CurrentFolder;
-            set => _CurrentFolder = value;
+            set
+            {
+                _CurrentFolder = value;
+                FolderSwitch?.Invoke();
+            }
         }
 
         public event Action SelectionChange;
+
+        public event Action FolderSwitch;
 
         internal Explorer(Application p_application)
         {
@@ -177,7 +186,7 @@ namespace Microsoft.Office.Interop.Outlook
     public class MAPIFolder
     {
         private string _Name;
-        internal string Name
+        public string Name
         {
             get => _Name;
         }

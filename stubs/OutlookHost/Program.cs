@@ -1,6 +1,7 @@
 // Host example, a plain stand-in for Outlook's part and nothing more: it puts a few mails in the
 // stand-in's Inbox, starts the add-in, and shows the mails beside the add-in's panel. Selecting
-// mails in the list sets the explorer's selection.
+// mails in the list sets the explorer's selection; the label under it shows the folder that the
+// panel opens.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,10 +28,14 @@ namespace OutlookHost
             listBoxMail.Items.AddRange(inboxItems.ToArray());
             // Setting the selection raises the explorer's SelectionChange.
             listBoxMail.SelectedIndexChanged += (sender, e) => explorer.Selection = new Outlook.Selection(listBoxMail.SelectedItems.Cast<object>().ToArray());
+            // Under the list, the folder that the panel opens and its mails; the list stays the Inbox.
+            Label labelFolder = new Label { Dock = DockStyle.Bottom, Height = 150 };
+            explorer.FolderSwitch += () => labelFolder.Text = explorer.CurrentFolder.Name + ":\r\n" + string.Join("\r\n", explorer.CurrentFolder.Items.Select(x => x.Subject));
 
             Form form = new Form { Text = "Outlook host", ClientSize = new System.Drawing.Size(600, 726) };
             addIn.ControlPanel.Dock = DockStyle.Right;
             form.Controls.Add(listBoxMail);
+            form.Controls.Add(labelFolder);
             form.Controls.Add(addIn.ControlPanel);
             Application.Run(form);
         }
