@@ -1,7 +1,6 @@
 // Host example, a plain stand-in for Outlook's part and nothing more: it puts a few mails in the
 // stand-in's Inbox, starts the add-in, and shows the mails beside the add-in's panel. Selecting
-// mails in the list sets the explorer's selection; the label under it shows the folder that the
-// panel opens.
+// mails in the list sets the explorer's selection.
 using System;
 using System.Linq;
 using System.Windows.Forms;
