@@ -87,7 +87,11 @@ namespace OutlookPanel
                 // cannot be changed while it is being enumerated.
                 List<string> listItemsToRemove = new List<string>();
 
-                listItemsAll.AddRange( OutlookAddIn.TagHelper.GetListTag( listMailItem[ 1 ] as Outlook.MailItem ) );
+                // The intersection starts from the first mail item; other items are skipped.
+                int firstMail = 1;
+                while( firstMail < listMailItem.Count && !( listMailItem[ firstMail ] is Outlook.MailItem ) )
+                    firstMail++;
+                listItemsAll.AddRange( OutlookAddIn.TagHelper.GetListTag( listMailItem[ firstMail ] as Outlook.MailItem ) );
 
                 for( int i = 1; i <= listMailItem.Count; i++ )
                 {
@@ -227,7 +231,7 @@ namespace OutlookPanel
             if ( e.Tag() == "TagRoot" )
             {
                 searchFolderName = "Look4Tag : Root-Untaged";
-                filter = @"http://schemas.microsoft.com/mapi/proptag/0x001A001E LIKE 'IPM.NOTE' AND NOT ""urn:schemas:httpmail:textdescription"" LIKE '%#TAG:'";
+                filter = @"http://schemas.microsoft.com/mapi/proptag/0x001A001E LIKE 'IPM.NOTE' AND NOT ""urn:schemas:httpmail:textdescription"" LIKE '%#TAG:%'";
             }
             else
             {
