@@ -49,9 +49,14 @@ namespace OutlookPanel
                 List<string> tagSome = new List<string>();
                 List<string> removeValue = new List<string>();
 
-                // The intersection starts from the first item's tags and is narrowed by each mail
-                // item in the loop.
-                listItemsAll.AddRange(TagHelper.GetListTag(listMailItem[1] as MailItem));
+                // The intersection starts from the first mail item's tags and is narrowed by each
+                // mail item in the loop; other items are skipped.
+                int firstMail = 1;
+                while (firstMail < listMailItem.Count && !(listMailItem[firstMail] is MailItem))
+                {
+                    firstMail++;
+                }
+                listItemsAll.AddRange(TagHelper.GetListTag(listMailItem[firstMail] as MailItem));
 
                 // Selection is 1-based, so the loop runs from 1 to Count inclusive.
                 for (int i = 1; i <= listMailItem.Count; i++)
@@ -198,8 +203,8 @@ namespace OutlookPanel
             {
                 searchFolderPath = "Look4Tag : Root-Untaged";
                 // The root entry lists IPM.NOTE items whose text description does not match the
-                // '%#TAG:' pattern.
-                searchQueryPath = "http://schemas.microsoft.com/mapi/proptag/0x001A001E LIKE 'IPM.NOTE' AND NOT \"urn:schemas:httpmail:textdescription\" LIKE '%#TAG:'";
+                // '%#TAG:%' pattern.
+                searchQueryPath = "http://schemas.microsoft.com/mapi/proptag/0x001A001E LIKE 'IPM.NOTE' AND NOT \"urn:schemas:httpmail:textdescription\" LIKE '%#TAG:%'";
             }
             else
             {
