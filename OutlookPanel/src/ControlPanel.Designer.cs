@@ -76,7 +76,7 @@ namespace OutlookPanel
             this.elementHostTagBrowser.TabIndex = 8;
             this.elementHostTagBrowser.Text = "elementHostTagBrowser";
             this.elementHostTagBrowser.Child = this.userControlXamlTagBrowser;
-            (this.elementHostTagBrowser.Child as OutlookAddIn.Xaml.TagBrowserUserControl).SelectedTagChanged += new OutlookAddIn.Xaml.TagBrowserUserControl.SelectedTagChangedEventHandler(this.userControlXamlTagBrowser_SelectedTagChanged);
+            this.userControlXamlTagBrowser.SelectedTagChanged += new OutlookAddIn.Xaml.TagBrowserUserControl.SelectedTagChangedEventHandler(this.userControlXamlTagBrowser_SelectedTagChanged);
             // 
             // tabPageTagManager
             // 

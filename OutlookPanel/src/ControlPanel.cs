@@ -223,9 +223,9 @@ namespace OutlookPanel
             try
             {
                 //recherche du search folder s'il existe et navigation
-                Folders searchFolders = (_outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store as Store).GetSearchFolders();
-                LogHelper.LogInfo("Target Store : " + (_outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store as Store).DisplayName);
-                MAPIFolder folderSearch = searchFolders[searchFolderPath] as MAPIFolder;
+                Folders searchFolders = _outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store.GetSearchFolders();
+                LogHelper.LogInfo("Target Store : " + _outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store.DisplayName);
+                MAPIFolder folderSearch = searchFolders[searchFolderPath];
                 _outlookExplorer.CurrentFolder = folderSearch;
                 LogHelper.LogInfo("Switch to search folder : " + searchFolderPath);
             }
@@ -344,7 +344,7 @@ namespace OutlookPanel
 
             try
             {
-                Folders searchFolders = (_outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store as Store).GetSearchFolders();
+                Folders searchFolders = _outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store.GetSearchFolders();
                 MAPIFolder targetSearchFolder = searchFolders["Look4Tag : " + deleteTagNode.FullName.Substring(8)];
 
                 // Untag the mails before deleting the folders, because this folder's items are the
@@ -357,7 +357,7 @@ namespace OutlookPanel
                 //suppression des dossiers de recherche
                 foreach (var item in tagValueToDelete)
                 {
-                    MAPIFolder folderSearch = searchFolders["Look4Tag : " + item] as MAPIFolder;
+                    MAPIFolder folderSearch = searchFolders["Look4Tag : " + item];
                     folderSearch.Delete();
                 }
             }
@@ -499,10 +499,10 @@ namespace OutlookPanel
                 try
                 {
                     //save a new search
-                    Folders searchFolders = (_outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store as Store).GetSearchFolders();
+                    Folders searchFolders = _outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Store.GetSearchFolders();
                     // This lookup only tests whether the folder exists; a throw leads to the
                     // creation branch below.
-                    MAPIFolder targetSearchFolder = searchFolders["Look4Tag : " + tagToAdd] as MAPIFolder;
+                    MAPIFolder targetSearchFolder = searchFolders["Look4Tag : " + tagToAdd];
                 }
                 catch
                 {
