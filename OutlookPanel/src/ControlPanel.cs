@@ -419,7 +419,7 @@ namespace OutlookPanel
                     try
                     {
                         Search searchFolder = _outlookExplorer.Application.AdvancedSearch("'" + (_outlookExplorer.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Parent as MAPIFolder).FolderPath + "'", "urn:schemas:httpmail:textdescription LIKE '%#TAG:" + newNode.FullName.Substring(8).Replace("'", "''") + "'", true, "");
-                        MAPIFolder searchResults = searchFolder.Save("Look4Tag : " + newNode.FullName.Substring(8));
+                        searchFolder.Save("Look4Tag : " + newNode.FullName.Substring(8));
                     }
                     catch (System.Exception ex)
                     {

@@ -447,7 +447,7 @@ namespace OutlookPanel
                     {
                         Outlook.Search search = _outlookExplorer.Application.AdvancedSearch( "'" + ( _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Parent as Outlook.MAPIFolder ).FolderPath + "'", @"urn:schemas:httpmail:textdescription LIKE '%#TAG:" + newTagNode.FullName.Substring( 8 ).Replace( "'", "''" ) + "'", true, string.Empty );
 
-                        Outlook.MAPIFolder searchFolder = search.Save( "Look4Tag : " + newTagNode.FullName.Substring( 8 ) );
+                        search.Save( "Look4Tag : " + newTagNode.FullName.Substring( 8 ) );
                     }
                     catch( Exception ex )
                     {
@@ -528,7 +528,7 @@ namespace OutlookPanel
                     {
                         Outlook.Search search = _outlookExplorer.Application.AdvancedSearch( "'" + ( _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Parent as Outlook.MAPIFolder ).FolderPath + "'", @"urn:schemas:httpmail:textdescription LIKE '%#TAG:" + newTag.Replace( "'", "''" ) + "'", true, string.Empty );
 
-                        Outlook.MAPIFolder searchFolder = search.Save( "Look4Tag : " + newTag );
+                        search.Save( "Look4Tag : " + newTag );
                     }
                     catch( Exception ex )
                     {
