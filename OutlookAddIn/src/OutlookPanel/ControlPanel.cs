@@ -247,11 +247,11 @@ namespace OutlookPanel
             try
             {
                 // Get search folders list from default mailbox
-                Outlook.Folders searchsFolders = _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Store.GetSearchFolders();
+                Outlook.Folders searchFolders = _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Store.GetSearchFolders();
                 OutlookAddIn.LogHelper.LogInfo("Target Store : " + _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Store.DisplayName);
 
                 //Get searchFolder with name equal to Tag
-                Outlook.MAPIFolder searchFolder = searchsFolders[ searchFolderName ];
+                Outlook.MAPIFolder searchFolder = searchFolders[ searchFolderName ];
 
                 //Navigate to search folder
                 _outlookExplorer.CurrentFolder = searchFolder;
@@ -374,8 +374,8 @@ namespace OutlookPanel
 
             try
             {
-                Outlook.Folders searchsFolders = _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Store.GetSearchFolders();
-                Outlook.MAPIFolder searchFolder = searchsFolders[ "Look4Tag : " + tagNode.FullName.Substring( 8 ) ];
+                Outlook.Folders searchFolders = _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Store.GetSearchFolders();
+                Outlook.MAPIFolder searchFolder = searchFolders[ "Look4Tag : " + tagNode.FullName.Substring( 8 ) ];
                 // The mails are untagged through the tag's search folder before that folder is
                 // deleted, because its items are the mails that carry the tag.
                 foreach( Outlook.MailItem mailItem in searchFolder.Items )
@@ -387,7 +387,7 @@ namespace OutlookPanel
                 // remaining deletions, but the schema update below still runs.
                 foreach( string tagName in listTagToRemove )
                 {
-                    Outlook.MAPIFolder secondSearchFolder = searchsFolders[ "Look4Tag : " + tagName ];
+                    Outlook.MAPIFolder secondSearchFolder = searchFolders[ "Look4Tag : " + tagName ];
                     secondSearchFolder.Delete();
                 }
             }
@@ -519,8 +519,8 @@ namespace OutlookPanel
                 {
                     // The lookup only tests whether the folder exists. A throw falls through to
                     // creating it.
-                    Outlook.Folders searchsFolders = _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Store.GetSearchFolders();
-                    Outlook.MAPIFolder searchFolder = searchsFolders[ "Look4Tag : " + newTag ];
+                    Outlook.Folders searchFolders = _outlookExplorer.Application.Session.GetDefaultFolder( Outlook.OlDefaultFolders.olFolderInbox ).Store.GetSearchFolders();
+                    Outlook.MAPIFolder searchFolder = searchFolders[ "Look4Tag : " + newTag ];
                 }
                 catch
                 {
@@ -561,9 +561,9 @@ namespace OutlookPanel
             // Each press replaces the previously assigned console.
             if( e.Control && e.Shift && e.Alt && e.KeyCode == Keys.L )
             {
-                OutlookAddIn.DebugConsoleForm _debugConsole = new OutlookAddIn.DebugConsoleForm();
-                OutlookAddIn.LogHelper.Look4Bug = _debugConsole;
-                _debugConsole.Show();
+                OutlookAddIn.DebugConsoleForm debugConsoleForm = new OutlookAddIn.DebugConsoleForm();
+                OutlookAddIn.LogHelper.Look4Bug = debugConsoleForm;
+                debugConsoleForm.Show();
             }
         }
 
