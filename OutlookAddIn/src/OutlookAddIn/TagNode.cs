@@ -46,18 +46,18 @@ namespace OutlookAddIn
             _FullName = p_parent != null ? p_parent._FullName + "/" + p_name : p_name;
         }
 
-        internal bool HasChild(string curentTag)
+        internal bool HasChild(string currentTag)
         {
             foreach (TagNode currentTagNodeChild in ChildrenTagNode)
-                if (currentTagNodeChild.Name == curentTag)
+                if (currentTagNodeChild.Name == currentTag)
                     return true;
             return false;
         }
 
-        internal TagNode GetChild(string curentTag)
+        internal TagNode GetChild(string currentTag)
         {
             foreach (TagNode currentTagNodeChild in ChildrenTagNode)
-                if (currentTagNodeChild.Name == curentTag)
+                if (currentTagNodeChild.Name == currentTag)
                     return currentTagNodeChild;
             return null;
         }
@@ -65,16 +65,16 @@ namespace OutlookAddIn
         /// <summary>
         /// Duplicate names are not checked; lookups return the first match.
         /// </summary>
-        internal TagNode CreateChild(string curentTag)
+        internal TagNode CreateChild(string currentTag)
         {
-            TagNode newTagNode = new TagNode(curentTag, this);
+            TagNode newTagNode = new TagNode(currentTag, this);
             _ChildrenTagNode.Add(newTagNode);
             return newTagNode;
         }
 
-        internal void DeleteChild(string curentTag)
+        internal void DeleteChild(string currentTag)
         {
-            var tagToDelete = GetChild(curentTag);
+            var tagToDelete = GetChild(currentTag);
             // A missing name removes nothing.
             ChildrenTagNode.Remove(tagToDelete);
         }
